@@ -1,0 +1,45 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.EventSystems;
+
+
+public partial class collisionDetect : MonoBehaviour 
+{
+
+
+	/// <summary>
+	/// Stays null until Start runs, so do not use it before then.
+	/// </summary>
+	private SoundEffectPlay MSState;
+
+	public GameObject particlesEmit;
+
+	public GameObject NoseZoomScreen;
+
+	public Sprite circle;
+
+	public GameObject Tool1Show;
+
+	bool sthethAnim1, sthethAnim2;
+
+	int BpValue;
+
+
+
+	void Start () 
+	{
+		// Runs once when the scene starts; Find returns null if no object is named "SoundEffects",
+		// and GetComponent then throws.
+		MSState = GameObject.Find ("SoundEffects").GetComponent<SoundEffectPlay> ();
+	}
+
+	void Update ()
+	{
+
+	}
+ 
+
+
+
+
+}
