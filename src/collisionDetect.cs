@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.EventSystems;
 
 
 public partial class collisionDetect : MonoBehaviour 
@@ -15,14 +14,6 @@ public partial class collisionDetect : MonoBehaviour
 	public GameObject particlesEmit;
 
 	public GameObject NoseZoomScreen;
-
-	public Sprite circle;
-
-	public GameObject Tool1Show;
-
-	bool sthethAnim1, sthethAnim2;
-
-	int BpValue;
 
 
 
