@@ -43,6 +43,8 @@ public class SelectionScript : MonoBehaviour
             }
         }
 
+        TweenInstantiate();
+        TweenInstantiate2();
 
         RequestInterstitial();
     }
