@@ -59,6 +59,9 @@ public class SelectionTests
         return new GameObject("Screen").AddComponent<SelectionScript>();
     }
 
+    /// <summary>The character screen, the level screen or a treatment scene's TouchTools.</summary>
+    static MonoBehaviour Open(int kind) => kind == 0 ? CharacterScreen() : kind == 1 ? LevelScreen() : Treatment.Base();
+
     static string InView() => Enumerable.Range(1, 4).Select(i => Find("Character" + i))
         .Single(c => c.transform.localPosition.x == 0).name;
 
@@ -260,10 +263,10 @@ public class SelectionTests
     [Fact]
     public void SettingsMenuSlidesOpenAndShutWithTheButtonLockedMeanwhile()
     {
-        foreach (bool characters in new[] { true, false })
+        foreach (int kind in new[] { 0, 1, 2 })
         {
-            MonoBehaviour screen = characters ? CharacterScreen() : LevelScreen();
-            float x = characters ? 260 : 300, top = characters ? 400 : 450;
+            var screen = Open(kind);
+            float x = kind == 0 ? 260 : 300, top = kind == 0 ? 400 : 450;
             Step();
             var button = Find("SettingButton").Get<Button>();
             screen.SendMessage("settingBtnClick");
@@ -288,9 +291,10 @@ public class SelectionTests
     [Fact]
     public void MusicAndSoundSwitchesFlipAndSaveTheirSettings()
     {
-        foreach (bool characters in new[] { true, false })
+        foreach (int kind in new[] { 0, 1, 2 })
         {
-            MonoBehaviour screen = characters ? CharacterScreen() : LevelScreen();
+            var screen = Open(kind);
+            bool characters = kind != 1;
             Step();
             var music = Find("BackgroundMusic").Get<AudioSource>();
             var icon = Find("SoundButton").Get<Image>();
@@ -302,6 +306,7 @@ public class SelectionTests
             Assert.True(music.isPlaying);
             Assert.Equal(characters ? "sound-on" : "sound_on", icon.sprite.name);
             Assert.Equal(0, PlayerPrefs.GetInt("Music"));
+            if (kind == 2) continue;
             screen.SendMessage("SoundButton");
             Assert.Equal(1, PlayerPrefs.GetInt("Sound"));
             screen.SendMessage("SoundButton");

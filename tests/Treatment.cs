@@ -1,0 +1,61 @@
+// The parts every treatment scene holds, and Unity's part for dragging a tray.
+using UnityEngine;
+using UnityEngine.UI;
+using static Scene;
+
+static class Treatment
+{
+    public static TouchTools tools;
+
+    /// <summary>Sounds, music, menu buttons, hints, the star particles, the Final screen button
+    /// and TouchTools on ControllerObject.</summary>
+    public static TouchTools Base(int music = 0)
+    {
+        New();
+        PlayerPrefs.SetInt("Music", music);
+        Sounds();
+        foreach (var name in new[] { "BackgroundMusic", "CottonRubSound", "LazerSound", "SpraySound", "InjectionSound", "TimerSound" })
+            new GameObject(name, typeof(AudioSource));
+        Ui("SoundButton");
+        Ui("HomeButton");
+        Ui("SettingButton", typeof(Button));
+        Ui("ArrowHint", typeof(TweenPosition));
+        foreach (var hint in new[] { "ArrowHint1", "PointHandHint", "PointHandHint2", "AppliedHint", "HandHint", "CircleHint2" })
+            Ui(hint, typeof(TweenPosition)).Hide();
+        Ui("CircleHint", typeof(TweenRotation)).Hide();
+        new GameObject("StarParticles", typeof(RectTransform), typeof(ParticleSystem));
+        Ui("FinalScreenButton").Hide();
+        return tools = new GameObject("ControllerObject").AddComponent<TouchTools>();
+    }
+
+    /// <summary>A tray in its slot, locked unless said otherwise, with its in-hand child first.</summary>
+    public static GameObject Tray(string name, GameObject layer, float x, float y, string inHand, bool locked = true)
+    {
+        var tray = Ui(name).In(layer, x, y);
+        if (locked) tray.Lock();
+        if (inHand != null) Ui(inHand, typeof(BoxCollider2D)).In(tray).Hide();
+        return tray;
+    }
+
+    /// <summary>A target: an image with its trigger collider and collisionDetect.</summary>
+    public static GameObject Target(string name, GameObject layer, float x, float y, bool colliderOn = true)
+    {
+        var target = Ui(name, typeof(BoxCollider2D), typeof(collisionDetect)).In(layer, x, y);
+        target.Get<BoxCollider2D>().enabled = colliderOn;
+        return target;
+    }
+
+    public static void PickUp(GameObject tray) => tools.BeginDrag(tray.Rect());
+
+    public static void DragTo(GameObject tray, float x, float y)
+    {
+        Input.mousePosition = new Vector3(x, y, 0);
+        tools.Drag(tray.Rect());
+    }
+
+    public static void Drop(GameObject tray) => tools.EndDrag(tray.Rect());
+
+    public static string At(this GameObject obj) => ((Vector2)obj.transform.localPosition).ToString();
+
+    public static string Pos(float x, float y) => new Vector2(x, y).ToString();
+}
