@@ -16,7 +16,7 @@ public abstract class UITweener : MonoBehaviour
     float factor;
     int direction = 1;
     bool waiting = true;
-    float startTime;
+    float enabledAt, startTime, lastTime;
 
     /// <summary>Called each time a Once tween reaches its end; the callbacks stay for later plays.</summary>
     public void AddOnFinished(Action callback) => onFinished.Add(callback);
@@ -30,22 +30,27 @@ public abstract class UITweener : MonoBehaviour
     {
         direction = newDirection;
         if (!enabled && factor == (newDirection > 0 ? 1 : 0)) return;
-        waiting = true;
         enabled = true;
+        OnEnable();
     }
 
-    void OnEnable() => waiting = true;
+    /// <summary>A play starts when it is asked for; the delay is read on the next frame.</summary>
+    void OnEnable()
+    {
+        waiting = true;
+        enabledAt = Time.time;
+    }
 
     void Update()
     {
-        float dt = Time.deltaTime;
         if (waiting)
         {
             waiting = false;
-            startTime = Time.time + delay;
-            dt = 0;
+            startTime = lastTime = enabledAt + delay;
         }
         if (Time.time < startTime - 1e-5f) return;
+        float dt = Time.time - lastTime;
+        lastTime = Time.time;
         factor += direction * (duration > 0 ? dt / duration : 1);
         if (style == Style.Once && (direction > 0 ? factor >= 1 : factor <= 0))
         {

@@ -8,7 +8,7 @@ public class iTween : MonoBehaviour
 {
     bool scale, local, begun;
     Hashtable args;
-    float time, delay, elapsed;
+    float time, delay, launched;
     Vector3 start, target;
 
     public static Hashtable Hash(params object[] args)
@@ -30,6 +30,7 @@ public class iTween : MonoBehaviour
         tween.local = args["islocal"] is bool isLocal && isLocal;
         tween.time = Number(args, "time", 1);
         tween.delay = Number(args, "delay", 0);
+        tween.launched = Time.time;
     }
 
     static float Number(Hashtable args, string key, float otherwise) =>
@@ -48,7 +49,7 @@ public class iTween : MonoBehaviour
 
     void Update()
     {
-        elapsed += Time.deltaTime;
+        float elapsed = Time.time - launched;
         if (elapsed < delay) return;
         if (!begun)
         {
