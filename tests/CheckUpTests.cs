@@ -13,9 +13,9 @@ public class CheckUpTests
         Base();
         var tools = Ui("Tools1");
         var patient = Ui("Patient");
-        Tray("BpTray", tools, -206, -379, "BpMove", locked: false);
-        Tray("SthethTray", tools, 5, -379, "SthethMove");
-        Tray("ThermometerTray", tools, 210, -379, "ThermometerMove");
+        Tray("BpTray", tools, -206, -379, false, "BpMove");
+        Tray("SthethTray", tools, 5, -379, true, "SthethMove");
+        Tray("ThermometerTray", tools, 210, -379, true, "ThermometerMove");
         Target("BpColl", patient, -100, 50);
         Target("SthethColl", patient, 0, 120);
         Target("ThermometeColl", patient, 60, 200);

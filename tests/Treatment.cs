@@ -28,12 +28,13 @@ static class Treatment
         return tools = new GameObject("ControllerObject").AddComponent<TouchTools>();
     }
 
-    /// <summary>A tray in its slot, locked unless said otherwise, with its in-hand child first.</summary>
-    public static GameObject Tray(string name, GameObject layer, float x, float y, string inHand, bool locked = true)
+    /// <summary>A tray in its slot, locked or not, with its hidden children (in hand first), each
+    /// with a collider.</summary>
+    public static GameObject Tray(string name, GameObject layer, float x, float y, bool locked, params string[] children)
     {
-        var tray = Ui(name).In(layer, x, y);
+        var tray = Ui(name, typeof(BoxCollider2D)).In(layer, x, y);
         if (locked) tray.Lock();
-        if (inHand != null) Ui(inHand, typeof(BoxCollider2D)).In(tray).Hide();
+        foreach (var child in children) Ui(child, typeof(BoxCollider2D)).In(tray).Hide();
         return tray;
     }
 
@@ -54,6 +55,17 @@ static class Treatment
     }
 
     public static void Drop(GameObject tray) => tools.EndDrag(tray.Rect());
+
+    /// <summary>Calls a drag handler frame after frame with the pointer moving by (dx, dy).</summary>
+    public static void Pull(GameObject handle, System.Action<RectTransform> handler, int frames, float dx, float dy)
+    {
+        for (int i = 0; i < frames; i++)
+        {
+            Input.mousePosition += new Vector3(dx, dy, 0);
+            handler(handle.Rect());
+            Scene.Step();
+        }
+    }
 
     public static string At(this GameObject obj) => ((Vector2)obj.transform.localPosition).ToString();
 

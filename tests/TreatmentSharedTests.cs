@@ -26,9 +26,9 @@ public class TreatmentSharedTests
     {
         Base();
         var layer = Ui("Tools1");
-        var injection = Tray("InjectionTray", layer, -250, -421, "InjectionMove", locked: false);
+        var injection = Tray("InjectionTray", layer, -250, -421, false, "InjectionMove");
         injection.transform.GetChild(0).gameObject.SetActive(false);
-        var cotton = Tray("CottonTray", layer, -80, -421, "CottonMove", locked: false);
+        var cotton = Tray("CottonTray", layer, -80, -421, false, "CottonMove");
         Ui("KnifeTray").In(layer);
         Step();
 
@@ -61,7 +61,7 @@ public class TreatmentSharedTests
     {
         Base();
         var layer = Ui("Tools1");
-        var knife = Tray("KnifeTray", layer, 80, -421, "knifeMove");
+        var knife = Tray("KnifeTray", layer, 80, -421, true, "knifeMove");
         Ui("LensTray").In(layer);
         Step();
         PickUp(knife);
