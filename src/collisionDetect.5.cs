@@ -97,7 +97,7 @@ public partial class collisionDetect : MonoBehaviour {
 		}else if(gobject.name == "TissueBoxTray2"){
 			gobject.GetComponent<RectTransform>().anchorMin = new Vector2(0.5f,0f);
 			gobject.GetComponent<RectTransform>().anchorMax = new Vector2(0.5f,0f);
-			gobject.GetComponent<RectTransform>().anchoredPosition = new Vector2(240f,-422f);
+			gobject.GetComponent<RectTransform>().anchoredPosition = new Vector2(240f,-372f);
 			gobject.transform.GetChild(0).GetComponent<UnityEngine.UI.Image>().enabled = false;
 			gobject.GetComponent<UnityEngine.UI.Image>().enabled = true;
 			GameObject.Find ("FinalScreenButton").GetComponent<UnityEngine.UI.Image>().enabled = true;
