@@ -404,10 +404,7 @@ public class TouchTools : MonoBehaviour
 			image.transform.GetChild(0).GetComponent<UnityEngine.UI.Image>().enabled = true;
 			
 			image.transform.SetAsLastSibling();
-			// The gel tray enables the arrow hint here, and EndDrag disables it. This is the
-			// reverse of the other trays, and the gel step's own hint flow elsewhere depends on
-			// it.
-			GameObject.Find("ArrowHint").GetComponent<UnityEngine.UI.Image>().enabled = true;
+			GameObject.Find("ArrowHint").GetComponent<UnityEngine.UI.Image>().enabled = false;
 		
 		}
 		
@@ -743,10 +740,8 @@ public class TouchTools : MonoBehaviour
 					image.transform.localRotation = Quaternion.Euler(0,0,0);
 					image.transform.localPosition = new Vector3(0,0,0);
 					image.transform.parent.gameObject.AddComponent<TweenPosition>();
-					// from is read after localPosition was set to zero, so it is (0,0,0). The
-					// parent tween therefore starts from the parent's local origin, not from where
-					// the tray currently is.
-					image.transform.parent.GetComponent<TweenPosition>().from = image.transform.localPosition;
+					// The parent tween starts from where the tray stands now.
+					image.transform.parent.GetComponent<TweenPosition>().from = image.transform.parent.localPosition;
 					image.transform.parent.GetComponent<TweenPosition>().to = new Vector2(196,-440);
 					image.transform.parent.GetComponent<TweenPosition>().duration = 0.5f;
 					image.transform.parent.GetComponent<TweenPosition>().enabled = true;

@@ -150,7 +150,15 @@ namespace UnityEngine
                 Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
                 return null;
             }
-            return StartCoroutine((IEnumerator)Engine.Invoke(this, method, value));
+            var coroutine = StartCoroutine((IEnumerator)Engine.Invoke(this, method, value));
+            coroutine.methodName = methodName;
+            return coroutine;
+        }
+
+        /// <summary>Stops the coroutines of this behaviour started by that name.</summary>
+        public void StopCoroutine(string methodName)
+        {
+            foreach (var coroutine in Engine.coroutines.Where(c => c.owner == this && c.methodName == methodName)) coroutine.done = true;
         }
 
         public Coroutine StartCoroutine(IEnumerator routine)
@@ -174,6 +182,7 @@ namespace UnityEngine
     public sealed class Coroutine : YieldInstruction
     {
         internal readonly MonoBehaviour owner;
+        internal string methodName;
         readonly IEnumerator routine;
         double resumeAt;
         int yieldFrame;
