@@ -1014,8 +1014,8 @@ public partial class collisionDetect : MonoBehaviour {
             }
             else
             {
-                // This completion branch keeps the collider, unlike the other cotton steps. Later
-                // strokes keep adding to CottonAlpha, re-add a tween and restart the move-back.
+                // As in the other cotton steps, the collider goes once the medicine is complete.
+                Destroy(gameObject.GetComponent<BoxCollider2D>());
                 collisionObject.transform.parent.tag = "NotMove";
                 collisionObject.transform.parent.GetComponent<RectTransform>().anchorMin = new Vector2(0.5f, 0.5f);
                 collisionObject.transform.parent.GetComponent<RectTransform>().anchorMax = new Vector2(0.5f, 0.5f);
@@ -1314,9 +1314,8 @@ public partial class collisionDetect : MonoBehaviour {
                 collisionObject.GetComponent<RectTransform>().anchorMin = new Vector2(0.5f, 0.5f);
                 collisionObject.GetComponent<RectTransform>().anchorMax = new Vector2(0.5f, 0.5f);
                 collisionObject.gameObject.AddComponent<TweenPosition>();
-                // The spray object itself is tweened, but its start point is read from its
-                // parent's localPosition.
-                collisionObject.GetComponent<TweenPosition>().from = collisionObject.transform.parent.localPosition;
+                // The spray object itself is tweened, from where it stands.
+                collisionObject.GetComponent<TweenPosition>().from = collisionObject.transform.localPosition;
                 collisionObject.GetComponent<TweenPosition>().to = new Vector2(15, -360f);
                 collisionObject.GetComponent<TweenPosition>().duration = 0.5f;
                 collisionObject.GetComponent<TweenPosition>().enabled = true;
