@@ -56,7 +56,7 @@ public class iTween : MonoBehaviour
             begun = true;
             start = Value;
             target = args["position"] is Vector3 position ? position : start;
-            target = new Vector3(Number(args, "x", target.x), Number(args, "y", target.y), Number(args, "z", target.z));
+            target.x = Number(args, "x", target.x);
         }
         float t = time > 0 ? Math.Min((elapsed - delay) / time, 1) : 1;
         Value = Vector3.Lerp(start, target, t);

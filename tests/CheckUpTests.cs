@@ -31,14 +31,6 @@ public class CheckUpTests
         Step();
     }
 
-    static void Apply(string tray, string tool, string target)
-    {
-        PickUp(Find(tray));
-        DragTo(Find(tray), 0, 0);
-        Touch(Find(tool), Find(target));
-        Drop(Find(tray));
-    }
-
     static string Sprite(int part) => Find("SthethoscopeMachine").transform.GetChild(part).GetComponent<Image>().sprite?.name;
 
     [Fact]

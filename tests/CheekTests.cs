@@ -52,27 +52,6 @@ public class CheekTests
         Step();
     }
 
-    static void Apply(string tray, string tool, string target)
-    {
-        PickUp(Find(tray));
-        DragTo(Find(tray), 100, 50);
-        Touch(Find(tool), Find(target));
-        Drop(Find(tray));
-        Step();
-    }
-
-    static int Strokes(string tool, string target)
-    {
-        int strokes = 0;
-        while (Find(tool).transform.parent.tag != "NotMove" && Find(tool).tag != "NotMove" && strokes < 40)
-        {
-            Touch(Find(tool), Find(target));
-            Step();
-            strokes++;
-        }
-        return strokes;
-    }
-
     static int Presses()
     {
         int presses = 0;
@@ -98,7 +77,7 @@ public class CheekTests
     {
         Cheek();
         PickUp(Find("CottonTrayCheek"));
-        Assert.InRange(Strokes("CottonMoveCheek", "CottonCheekInj"), 16, 17);
+        Assert.InRange(Strokes(Find("CottonMoveCheek"), Find("CottonCheekInj")), 16, 17);
         float cotton = StaticVariables.CottonAlpha;
         Touch(Find("CottonMoveCheek"), Find("CottonCheekInj"));
         Assert.Equal(cotton, StaticVariables.CottonAlpha);
@@ -158,7 +137,7 @@ public class CheekTests
 
         PickUp(Find("BleechTrayCheek"));
         Assert.True(Find("BleechTrayEmpty").Shown());
-        Assert.InRange(Strokes("Brush", "LiquidPaste"), 27, 28);
+        Assert.InRange(Strokes(Find("Brush"), Find("LiquidPaste")), 27, 28);
         Assert.Equal(1, Find("LiquidPaste").Get<CanvasRenderer>().GetAlpha());
         Run(0.6f);
         Assert.Equal(Pos(-185, -360), Find("BleechTrayCheek").At());
@@ -168,7 +147,7 @@ public class CheekTests
         Assert.True(Find("SprayCheekParticles").Get<ParticleSystem>().isPlaying);
         DragTo(Find("SprayTrayCheek"), 100, 50);
         var stop = Find("SprayTrayCheek").transform.localPosition;
-        Assert.InRange(Strokes("SprayTrayCheek", "WaterDrops"), 8, 9);
+        Assert.InRange(Strokes(Find("SprayTrayCheek"), Find("WaterDrops")), 8, 9);
         Assert.Equal(stop.ToString(), Find("SprayTrayCheek").Get<TweenPosition>().from.ToString());
         Assert.InRange(Find("LiquidPaste").Get<CanvasRenderer>().GetAlpha(), 0, 0.11f);
         Assert.False(Find("SpraySound").Get<AudioSource>().isPlaying);
@@ -178,7 +157,7 @@ public class CheekTests
         Assert.Equal("Untagged", Find("TissueBoxTrayCheek").tag);
 
         PickUp(Find("TissueBoxTrayCheek"));
-        Strokes("TissueMoveCheek", "WaterDrops");
+        Strokes(Find("TissueMoveCheek"), Find("WaterDrops"));
         Run(0.6f);
         Assert.Equal(Pos(231, -350), Find("TissueBoxTrayCheek").At());
         Assert.True(Find("FinalScreenButton").Shown());

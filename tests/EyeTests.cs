@@ -58,14 +58,6 @@ public class EyeTests
         Step();
     }
 
-    static void Apply(string tray, string tool, string target)
-    {
-        PickUp(Find(tray));
-        Touch(Find(tool), Find(target));
-        Drop(Find(tray));
-        Step();
-    }
-
     static void Sweep(string handle, System.Action<RectTransform> drag, int frames)
     {
         Input.mousePosition = new Vector3(900, 0, 0);
@@ -129,11 +121,7 @@ public class EyeTests
         Assert.Equal("Untagged", Find("CottonTrayEyes").tag);
 
         PickUp(Find("CottonTrayEyes"));
-        for (int i = 0; i < 16 && Find("CottonInjury").Get<BoxCollider2D>(); i++)
-        {
-            Touch(Find("CottonMoveEyes"), Find("CottonInjury"));
-            Step();
-        }
+        Strokes(Find("CottonMoveEyes"), Find("CottonInjury"));
         Assert.Equal(0, Find("MarkerMark").Get<CanvasRenderer>().GetAlpha());
         Run(1);
         Assert.Equal(Pos(-29, -419), Find("CottonTrayEyes").At());

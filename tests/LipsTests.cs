@@ -45,18 +45,6 @@ public class LipsTests
         Step();
     }
 
-    static int Wipes(GameObject tool, string target, string message = "OnTriggerEnter2D")
-    {
-        int wipes = 0;
-        while (Find(target).Get<BoxCollider2D>() && wipes < 200)
-        {
-            Touch(tool, Find(target), message);
-            Step();
-            wipes++;
-        }
-        return wipes;
-    }
-
     /// <summary>Moves a mouse-driven tray over the lips, then its tip over each of the fourteen points.</summary>
     static void Scrape(string tray, string tip)
     {
@@ -89,7 +77,7 @@ public class LipsTests
         Assert.True(Find("SpraySound").Get<AudioSource>().isPlaying);
         Touch(Find("SprayTray"), Find("SprayImage"), "OnTriggerStay2D");
         Assert.Equal(0.99f, Find("SprayImage").Get<CanvasRenderer>().GetAlpha(), 3);
-        Assert.InRange(Wipes(Find("SprayTray"), "SprayImage", "OnTriggerStay2D"), 100, 101);
+        Assert.InRange(Strokes(Find("SprayTray"), Find("SprayImage"), "OnTriggerStay2D"), 100, 101);
         Assert.False(Find("SpraySound").Get<AudioSource>().isPlaying);
         Assert.True(Find("ChipStickTray").Get<SpriteRenderer>().enabled);
         Assert.False(Find("ChipStickTray1").Shown());
@@ -112,7 +100,7 @@ public class LipsTests
         Assert.Equal("Untagged", Find("TissueBoxTray").tag);
 
         PickUp(Find("TissueBoxTray"));
-        Wipes(Find("TissueMove"), "lips2");
+        Strokes(Find("TissueMove"), Find("lips2"));
         Assert.InRange(Find("lips2").Get<CanvasRenderer>().GetAlpha(), 0.09f, 0.16f);
         Assert.True(Find("StarParticles").Get<ParticleSystem>().isPlaying);
         Run(0.6f);
@@ -144,7 +132,7 @@ public class LipsTests
         Assert.Equal("Untagged", Find("TissueBoxTray2").tag);
 
         PickUp(Find("TissueBoxTray2"));
-        Wipes(Find("TissueBoxTray2").transform.GetChild(0).gameObject, "Wax");
+        Strokes(Find("TissueBoxTray2").transform.GetChild(0).gameObject, Find("Wax"));
         Assert.InRange(Find("Wax").Get<CanvasRenderer>().GetAlpha(), 0.09f, 0.16f);
         Run(0.6f);
         Assert.Equal(Pos(240, -372), Find("TissueBoxTray2").At());

@@ -48,26 +48,6 @@ public class NoseTests
         Step();
     }
 
-    static void Apply(string tray, string tool, string target)
-    {
-        PickUp(Find(tray));
-        Touch(Find(tool), Find(target));
-        Drop(Find(tray));
-        Step();
-    }
-
-    static int Strokes(string tool, string target, int most = 40)
-    {
-        int strokes = 0;
-        while (Find(target).Get<BoxCollider2D>() && strokes < most && Find(tool).transform.parent.tag != "NotMove")
-        {
-            Touch(Find(tool), Find(target));
-            Step();
-            strokes++;
-        }
-        return strokes;
-    }
-
     static void Inject(int frames = 45)
     {
         Input.mousePosition = new Vector3(0, 600, 0);
@@ -91,7 +71,7 @@ public class NoseTests
         Assert.Equal("Untagged", Find("CottonTray").tag);
 
         PickUp(Find("CottonTray"));
-        Assert.InRange(Strokes("CottonMove", "CottonColl"), 16, 17);
+        Assert.InRange(Strokes(Find("CottonMove"), Find("CottonColl")), 16, 17);
         Assert.InRange(Find("CottonColor").Get<CanvasRenderer>().GetAlpha(), 0.75f, 0.8f);
         Run(0.6f);
         Assert.Equal(Pos(-80, -421), Find("CottonTray").At());
@@ -117,7 +97,7 @@ public class NoseTests
         Assert.False(Find("CottonColor").Shown());
 
         PickUp(Find("LazerTray"));
-        Assert.InRange(Strokes("LazerLight", "LazerInjury"), 20, 21);
+        Assert.InRange(Strokes(Find("LazerLight"), Find("LazerInjury")), 20, 21);
         Assert.InRange(Find("LazerInjury").Get<CanvasRenderer>().GetAlpha(), 0, 0.051f);
         Assert.True(Find("StarParticles").Get<ParticleSystem>().isPlaying);
         Assert.False(Find("LazerSound").Get<AudioSource>().isPlaying);
@@ -195,10 +175,10 @@ public class NoseTests
         Nose();
         Find("CottonTray").tag = "Untagged";
         PickUp(Find("CottonTray"));
-        Assert.Equal(15, Strokes("CottonMove", "CottonColl", most: 15));
+        Assert.Equal(15, Strokes(Find("CottonMove"), Find("CottonColl"), most: 15));
         Assert.Equal("Untagged", Find("CottonTray").tag);
         Assert.True(Find("CottonColl").Get<BoxCollider2D>());
-        Strokes("CottonMove", "CottonColl");
+        Strokes(Find("CottonMove"), Find("CottonColl"));
         Assert.True(StaticVariables.CottonAlpha > 0.8f);
         Assert.Equal("NotMove", Find("CottonTray").tag);
     }

@@ -56,6 +56,30 @@ static class Treatment
 
     public static void Drop(GameObject tray) => tools.EndDrag(tray.Rect());
 
+    /// <summary>Picks the tray up, moves it, lets its tool touch the target, lets go, runs a frame.</summary>
+    public static void Apply(string tray, string tool, string target)
+    {
+        PickUp(Find(tray));
+        DragTo(Find(tray), 100, 50);
+        Touch(Find(tool), Find(target));
+        Drop(Find(tray));
+        Scene.Step();
+    }
+
+    /// <summary>Touches the target with the tool a frame at a time until the tool or its tray is
+    /// locked, the target's collider is gone, or the most strokes are made; returns the strokes.</summary>
+    public static int Strokes(GameObject tool, GameObject target, string message = "OnTriggerEnter2D", int most = 200)
+    {
+        int strokes = 0;
+        while (tool.tag != "NotMove" && tool.transform.parent.tag != "NotMove" && target.GetComponent<BoxCollider2D>() && strokes < most)
+        {
+            Touch(tool, target, message);
+            Scene.Step();
+            strokes++;
+        }
+        return strokes;
+    }
+
     /// <summary>Calls a drag handler frame after frame with the pointer moving by (dx, dy).</summary>
     public static void Pull(GameObject handle, System.Action<RectTransform> handler, int frames, float dx, float dy)
     {

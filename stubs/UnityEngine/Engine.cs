@@ -187,7 +187,7 @@ namespace UnityEngine
             new Vector3(position.x, position.y, transform.position.z + position.z);
     }
 
-    public enum LogType { Error, Assert, Warning, Log, Exception }
+    public enum LogType { Error = 0, Log = 3 }
 
     public static class Application
     {

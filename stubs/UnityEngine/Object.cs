@@ -22,8 +22,6 @@ namespace UnityEngine
         {
             if (obj is not null) Engine.destroyQueue.Add((obj, Engine.now + t));
         }
-
-        public override string ToString() => name;
     }
 
     public sealed class GameObject : Object
