@@ -15,14 +15,11 @@ GameObject Ui(string name, Transform parent = null)
     return obj;
 }
 
-T Stopped<T>(GameObject obj, Vector3 from, Vector3 to) where T : UITweener
+TweenPosition Slide(GameObject obj, Vector3 from, Vector3 to)
 {
-    var tween = obj.AddComponent<T>();
-    dynamic ends = tween;
-    ends.from = from;
-    ends.to = to;
-    tween.duration = 0.5f;
-    tween.enabled = false;
+    var tween = obj.AddComponent<TweenPosition>();
+    (tween.from, tween.to, tween.duration, tween.enabled) = (from, to, 0.5f, false);
+    obj.transform.localPosition = from;
     return tween;
 }
 
@@ -35,11 +32,11 @@ Ui("SettingButton").AddComponent<Button>();
 for (int i = 1; i <= 4; i++)
 {
     var character = Ui("Character" + i);
-    character.transform.localPosition = new Vector3(900, 0, 0);
-    Stopped<TweenPosition>(character, new Vector3(900, 0, 0), Vector3.zero).enabled = i == 1;
+    Slide(character, new Vector3(900, 0, 0), Vector3.zero).enabled = i == 1;
     Ui("eyesClose" + i, character.transform).GetComponent<Image>().enabled = false;
-    Stopped<TweenScale>(Ui("Popup" + i), Vector3.zero, Vector3.one).transform.localScale = Vector3.zero;
-    Stopped<TweenPosition>(Ui("DiseaseText" + i), new Vector3(0, -600, 0), new Vector3(0, -300, 0));
+    var popup = Ui("Popup" + i).AddComponent<TweenScale>();
+    (popup.from, popup.duration, popup.enabled, popup.transform.localScale) = (Vector3.zero, 0.5f, false, Vector3.zero);
+    Slide(Ui("DiseaseText" + i), new Vector3(0, -600, 0), new Vector3(0, -300, 0));
 }
 new GameObject("Screen").AddComponent<SelectionScipt>();
 
