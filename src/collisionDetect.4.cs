@@ -130,6 +130,8 @@ public partial class collisionDetect : MonoBehaviour {
 			GameObject.Find ("CircleHint").GetComponent<Image>().enabled = true;
 			// Clearing the tag lets the tool be moved again for the next stitch.
 			gObject.transform.gameObject.tag = "Untagged";
+			// The used swing goes, so the next stitch's AddComponent gives the tween it sets.
+			Destroy (gObject.GetComponent<TweenPosition> ());
 		}
 	}
 
@@ -171,6 +173,7 @@ public partial class collisionDetect : MonoBehaviour {
 		{
 			GameObject.Find ("CircleHint").GetComponent<Image>().enabled = true;
 			gObject.transform.gameObject.tag = "Untagged";
+			Destroy (gObject.GetComponent<TweenPosition> ());
 		}
 	}
 }

@@ -112,7 +112,16 @@ public class CheekTests
         Assert.False(Find("Tools1"));
         Assert.True(canvas.transform.GetChild(16).gameObject.activeSelf);
 
-        Stitches("NeedleTrayCheek", 1.1f);
+        float[,] swings = { { 20, 326, 120, 352 }, { -41, 184, 52, 210 }, { -119, 73, -37, 98 }, { -172, -65, -97, -40 } };
+        for (int i = 1; i <= 4; i++)
+        {
+            Apply("NeedleTrayCheek", "NeedleTrayCheek", "Stitch" + i);
+            Run(0.3f);
+            var needle = Find("NeedleTrayCheek").transform.localPosition;
+            Assert.InRange(needle.x, swings[i - 1, 0], swings[i - 1, 2]);
+            Assert.InRange(needle.y, swings[i - 1, 1], swings[i - 1, 3]);
+            Run(0.8f);
+        }
         Assert.True(Find("Stitch4").Shown());
         Run(0.8f);
         Assert.Equal(Pos(-192, -389), Find("NeedleTrayCheek").At());

@@ -135,7 +135,11 @@ public class NoseTests
         for (int i = 1; i <= 4; i++)
         {
             Apply("NeedleTray", "NeedleTray", "StitchColl" + i);
-            Run(1.1f);
+            Run(0.3f);
+            var needle = Find("NeedleTray").transform.localPosition;
+            Assert.InRange(needle.x, -173, 27);
+            Assert.Equal(new[] { 369f, 250, 115, -19 }[i - 1], needle.y);
+            Run(0.8f);
             Assert.Equal("stich-" + i, Find("Cut2").Get<Image>().sprite.name);
         }
         Assert.Equal("NotMove", Find("BandageTray").tag);
