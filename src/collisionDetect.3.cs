@@ -267,7 +267,7 @@ public partial class collisionDetect : MonoBehaviour {
 		GameObject.Find ("ScissorTray").GetComponent<TweenPosition> ().duration = 0.5f;
 		GameObject.Find ("ScissorTray").GetComponent<TweenPosition> ().enabled = true;
 
-		yield return new WaitForSeconds (0.5f);
+		yield return new WaitForSeconds (0.55f);
 		// Re-anchors the tray to bottom-centre and sets its resting position directly, so the slot
 		// no longer depends on the tween's end point. The blade images are hidden, leaving only
 		// the tray image.
@@ -327,7 +327,7 @@ public partial class collisionDetect : MonoBehaviour {
 		GameObject.Find ("ScissorTrayCheek").GetComponent<TweenPosition> ().duration = 0.5f;
 		GameObject.Find ("ScissorTrayCheek").GetComponent<TweenPosition> ().enabled = true;
 
-		yield return new WaitForSeconds (0.5f);
+		yield return new WaitForSeconds (0.55f);
 		GameObject.Find ("ScissorTrayCheek").GetComponent<RectTransform> ().anchorMin= new Vector2 (0.5f, 0f);
 		GameObject.Find ("ScissorTrayCheek").GetComponent<RectTransform>().anchorMax = new Vector2 (0.5f, 0f);
 		GameObject.Find ("ScissorTrayCheek").GetComponent<RectTransform> ().anchoredPosition = new Vector3 (220f, -401f,0f);

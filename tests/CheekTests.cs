@@ -139,7 +139,9 @@ public class CheekTests
         Assert.InRange(Presses(), 19, 20);
         Assert.Equal(0, Find("Bandage").Get<Image>().fillAmount);
 
+        Run(0.42f); // the last cut started from here once left the tray at the end of its return tween
         Stitches("ScissorTrayCheek", 2.1f);
+        Assert.Equal(Pos(220, -401), Find("ScissorTrayCheek").At());
         Assert.False(Find("Stitch1"));
         Assert.False(canvas.transform.GetChild(13).gameObject.activeSelf);
         Assert.True(canvas.transform.GetChild(14).gameObject.activeSelf);

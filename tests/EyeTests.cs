@@ -149,6 +149,7 @@ public class EyeTests
         Assert.False(tools.EyesTools1.activeSelf);
         Assert.True(tools.EyesTools2.activeSelf);
 
+        Run(0.28f); // cuts started from here once left the tray at the end of its return tween
         for (int i = 1; i <= 4; i++)
         {
             var lash = Find("Lashes" + i);
