@@ -62,7 +62,6 @@ namespace UnityEngine
         {
             frame++;
             now += dt;
-            Time.deltaTime = dt;
             foreach (var b in Live().Where(b => !b.started).ToList())
             {
                 b.started = true;
@@ -166,7 +165,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float time => (float)Engine.now;
-        public static float deltaTime { get; internal set; }
     }
 
     public static class Input
