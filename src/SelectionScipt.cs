@@ -63,9 +63,10 @@ public class SelectionScipt : MonoBehaviour {
     IEnumerator EyesAnim() 
     {
         yield return new WaitForSeconds(0.5f);
-        GameObject.Find("eyesClose" + characterNo).GetComponent<Image>().enabled = true;
+        Image eyes = GameObject.Find("eyesClose" + characterNo).GetComponent<Image>();
+        eyes.enabled = true;
         yield return new WaitForSeconds(0.3f);
-        GameObject.Find("eyesClose" + characterNo).GetComponent<Image>().enabled = false;
+        eyes.enabled = false;
     }
 
     void Update() 

@@ -351,15 +351,15 @@ public partial class collisionDetect : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Locks the wax tool with the NotMove tag and tweens it to (0, -136). The "from" value is a
-	/// world position while "to" is local, so the first frame can jump. The arrow hint is hidden
-	/// and its bounce range reset twice, and only the second range, near (236, -280), takes effect.
+	/// Locks the wax tool with the NotMove tag and tweens it from where it stands to (0, -136).
+	/// The arrow hint is hidden and its bounce range reset twice, and only the second range, near
+	/// (236, -280), takes effect.
 	/// </summary>
 	private IEnumerator WaxDone(GameObject gobject) {
 		yield return new WaitForSeconds (0f);
 		gobject.tag = "NotMove";
 		gobject.gameObject.AddComponent<TweenPosition>();
-		gobject.GetComponent<TweenPosition> ().from = gobject.transform.position;
+		gobject.GetComponent<TweenPosition> ().from = gobject.transform.localPosition;
 		gobject.GetComponent<TweenPosition> ().to =new Vector2(0f,-136f);
 		gobject.GetComponent<TweenPosition> ().duration = 0.5f;
 		gobject.GetComponent<TweenPosition> ().enabled = true;
@@ -381,7 +381,7 @@ public partial class collisionDetect : MonoBehaviour {
 		gobject.tag = "NotMove";
 		print ("Done Chip");
 		gobject.gameObject.AddComponent<TweenPosition>();
-		gobject.GetComponent<TweenPosition> ().from = gobject.transform.position;
+		gobject.GetComponent<TweenPosition> ().from = gobject.transform.localPosition;
 		gobject.GetComponent<TweenPosition> ().to =new Vector2(0f,-112f);
 		gobject.GetComponent<TweenPosition> ().duration = 0.5f;
 		gobject.GetComponent<TweenPosition> ().enabled = true;
