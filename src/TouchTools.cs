@@ -611,12 +611,9 @@ public class TouchTools : MonoBehaviour
 	/// </summary>
 	public void BoneRotate (RectTransform image)
 	{   
-		Vector3 tempVect;
-		tempVect = image.transform.eulerAngles;
-		
 		// eulerAngles.z is reported in 0 to 360. Any negative starting tilt shows up near 360, so
 		// the rotation would never begin.
-		if(tempVect.z <= 14 && image.tag != "NotMove")
+		if(image.transform.eulerAngles.z <= 14 && image.tag != "NotMove")
 		{
 		
 		  if(!soundplayOnce)
@@ -1445,7 +1442,7 @@ public class TouchTools : MonoBehaviour
 		GameObject.Find("DropperTray").GetComponent<TweenPosition>().delay = 0.3f;
 		GameObject.Find("DropperTray").GetComponent<TweenPosition>().enabled = true;
 		GameObject.Find("DropperTray").GetComponent<TweenPosition>().AddOnFinished( dropperMoveBack );
-		GameObject.Find("StarParticles").GetComponent<RectTransform>().anchoredPosition = (Vector2)GameObject.Find("DropperInjury").transform.localPosition;
+		GameObject.Find("StarParticles").GetComponent<RectTransform>().anchoredPosition = GameObject.Find("DropperInjury").transform.localPosition;
 		GameObject.Find("StarParticles").GetComponent<ParticleSystem>().Play();
 	}
 	

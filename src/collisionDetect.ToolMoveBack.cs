@@ -77,7 +77,7 @@ public partial class collisionDetect : MonoBehaviour {
 			// Tools1 is hidden first. The next tool layer's child is then reached through its
 			// parent, because an inactive object cannot be found by name.
 			GameObject.Find("Tools1").SetActive(false);
-			(GameObject.Find ("ToolLayer2").transform.GetChild (0)).gameObject.SetActive (true);
+			GameObject.Find ("ToolLayer2").transform.GetChild (0).gameObject.SetActive (true);
 			GameObject.Find ("ArrowHint").GetComponent<UnityEngine.UI.Image> ().enabled =true;
 			GameObject.Find ("ArrowHint").GetComponent<TweenPosition> ().enabled =true;
 		}else if(gobject.name == "WaxMachineTray"){

@@ -20,7 +20,7 @@ public partial class collisionDetect : MonoBehaviour {
 			GameObject go = new GameObject("BiteNew");
 			go.transform.parent = GameObject.Find("Bites").transform;
 			go.transform.position = GameObject.Find("ChipImage").transform.position;
-			SpriteMaskingPart part = go.AddComponent<SpriteMaskingPart>();
+			go.AddComponent<SpriteMaskingPart>();
 			SpriteRenderer circleSprite = go.AddComponent<SpriteRenderer>();
 			circleSprite.sprite = circle;
 			circleSprite.sortingOrder = 1;
@@ -84,7 +84,7 @@ public partial class collisionDetect : MonoBehaviour {
 			GameObject circleObj = new GameObject("Circle");
 			circleObj.transform.parent = GameObject.Find("BitesCircle").transform;
 			circleObj.transform.position = GameObject.Find("WaxImage").transform.position; 
-			SpriteMaskingPart part = circleObj.AddComponent<SpriteMaskingPart>();
+			circleObj.AddComponent<SpriteMaskingPart>();
 			SpriteRenderer circleSprite = circleObj.AddComponent<SpriteRenderer>();
 			circleSprite.sprite = circle;
 			circleSprite.sortingOrder = 1;
