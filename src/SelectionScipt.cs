@@ -16,13 +16,13 @@ public class SelectionScipt : MonoBehaviour {
     static InterstitialAd interstitial;
 
 
-    SoundEffectPlay MSState;
+    SoundEffectPlay soundEffects;
     int characterNo = 1;
     int SurgeryNo = 1;
 
     void Start() {
 
-        MSState = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();
+        soundEffects = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();
 
         // Music is 0 for on and 1 for off. A missing key reads as 0, so music plays by default.
         // Any other value leaves both the music and the icon as they are.
@@ -76,7 +76,7 @@ public class SelectionScipt : MonoBehaviour {
 
     public void musicButton(RectTransform image)
     {
-        MSState.audioClipSound(0, 0);
+        soundEffects.audioClipSound(0, 0);
         print("Music");
 
         // Any stored value other than 0 counts as off here and is switched to on.
@@ -103,7 +103,7 @@ public class SelectionScipt : MonoBehaviour {
 
     public void settingBtnClick()
     {
-        MSState.audioClipSound(0, 0);
+        soundEffects.audioClipSound(0, 0);
         // Stays disabled until settigAnimFinish runs, so clicks cannot start a second set of
         // tweens while one is running.
         GameObject.Find("SettingButton").GetComponent<Button>().interactable = false;
@@ -172,7 +172,7 @@ public class SelectionScipt : MonoBehaviour {
 
     public void SoundButton()
     {
-        MSState.audioClipSound(0, 0);
+        soundEffects.audioClipSound(0, 0);
         if (PlayerPrefs.GetInt("Sound") == 0)
         {
             PlayerPrefs.SetInt("Sound", 1);
@@ -185,7 +185,7 @@ public class SelectionScipt : MonoBehaviour {
 
     public void backButton()
     {
-        MSState.audioClipSound(0, 0);
+        soundEffects.audioClipSound(0, 0);
         // Removed before the load; any of them kept across scene loads would otherwise still be
         // there in MainMenu.
         Destroy(GameObject.Find("BackgroundMusic"));
@@ -196,7 +196,7 @@ public class SelectionScipt : MonoBehaviour {
 
     public void LoadLevel()
     {
-        MSState.audioClipSound(0, 0);
+        soundEffects.audioClipSound(0, 0);
         StaticVariables.CharacterSelect = characterNo;
 
         ShowInterstitial();
@@ -208,7 +208,7 @@ public class SelectionScipt : MonoBehaviour {
     {
         if (characterNo < 4)
         {
-            MSState.audioClipSound(0, 0);
+            soundEffects.audioClipSound(0, 0);
             GameObject.Find("Character" + characterNo).GetComponent<TweenPosition>().delay = 0;
             GameObject.Find("Character" + characterNo).GetComponent<TweenPosition>().PlayReverse();
 
@@ -239,7 +239,7 @@ public class SelectionScipt : MonoBehaviour {
         if (characterNo > 1)
         {
 
-            MSState.audioClipSound(0, 0);
+            soundEffects.audioClipSound(0, 0);
 
             GameObject.Find("Character" + characterNo).GetComponent<TweenPosition>().delay = 0;
             GameObject.Find("Character" + characterNo).GetComponent<TweenPosition>().PlayReverse();

@@ -12,14 +12,14 @@ public class SelectionScript : MonoBehaviour
 
     static InterstitialAd interstitial;
 
-    SoundEffectPlay MSState;
+    SoundEffectPlay soundEffects;
 
     int characterNo = 1;
 
     void Start()
     {
 
-        MSState = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();
+        soundEffects = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();
 
         if (PlayerPrefs.GetInt("Music") == 0)
         {
@@ -234,7 +234,7 @@ public class SelectionScript : MonoBehaviour
 
     public void SoundButton()
     {
-        MSState.audioClipSound(0, 0);
+        soundEffects.audioClipSound(0, 0);
         if (PlayerPrefs.GetInt("Sound") == 0)
         {
             PlayerPrefs.SetInt("Sound", 1);
@@ -261,7 +261,7 @@ public class SelectionScript : MonoBehaviour
     /// </summary>
     public void LoadLevel(int characterNo)
     {
-        MSState.audioClipSound(0, 0);
+        soundEffects.audioClipSound(0, 0);
         // Level N opens once UnlockCharacters is at least N - 1. With 0 only level 1 plays; with
         // 2, levels 1 to 3 play.
         if (PlayerPrefs.GetInt("UnlockCharacters") >= characterNo - 1)

@@ -12,7 +12,7 @@ public class StaticVariables : MonoBehaviour
     public static float SprayAlpha = 1f;
     public static float TissueAlpha = 1f;
     public static float TissueAlpha2 = 1f;
-    public static float MakerMArkAlpha = 1f;
+    public static float MarkerMarkAlpha = 1f;
     public static float LazerInjuryAlpha = 1f;
     public static float LipsInjectionAlpha = 1f;
     public static float LazerEyesInjuryAlpha = 0f;
@@ -76,7 +76,7 @@ public class StaticVariables : MonoBehaviour
         DragBack = false;
         EyeBlinkStop = false;
         GamePlayComplete = false;
-        MakerMArkAlpha = 1f;
+        MarkerMarkAlpha = 1f;
         GelSpreadVariable = false;
         GelSpreadVariableCheek = false;
     }

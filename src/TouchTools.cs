@@ -17,13 +17,13 @@ public class TouchTools : MonoBehaviour
 	/// Last pointer position for MarkerDrag only. It has to stay separate so that the marker's
 	/// leftward test does not read a position stored by another handler.
 	/// </summary>
-	private Vector2 lastTouchPosition2;
+	private Vector2 lastMarkerTouchPosition;
 	/// <summary>
 	/// Last pointer position for LazerDrag only, kept apart for the same reason as
-	/// lastTouchPosition2.
+	/// lastMarkerTouchPosition.
 	/// </summary>
-	private Vector2 lastTouchPosition3;
-	private SoundEffectPlay MSState;
+	private Vector2 lastLazerTouchPosition;
+	private SoundEffectPlay soundEffects;
 	
 	public GameObject EyesTools1;
 	public GameObject EyesTools2;
@@ -53,7 +53,7 @@ public class TouchTools : MonoBehaviour
 	{
       // Requires an object named "SoundEffects" carrying SoundEffectPlay in the scene. Every
       // button and tool sound goes through this reference.
-      MSState = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();
+      soundEffects = GameObject.Find("SoundEffects").GetComponent<SoundEffectPlay>();
 
 		// The saved "Music" value is 0 for on and 1 for off. Any other value matches neither
 		// branch and leaves the music and the button sprite as the scene placed them.
@@ -618,7 +618,7 @@ public class TouchTools : MonoBehaviour
 		
 		  if(!soundplayOnce)
 		  {
-			  MSState.audioClipSound(4,0f);
+			  soundEffects.audioClipSound(4,0f);
 		      soundplayOnce =  true;
 		  }
 		  
@@ -681,7 +681,7 @@ public class TouchTools : MonoBehaviour
 	{
 		if(StaticVariables.MarkerDragStart)
 		{
-             if(Input.mousePosition.x < lastTouchPosition2.x && GameObject.Find("MarkerMark").GetComponent<UnityEngine.UI.Image>().fillAmount < 1)
+             if(Input.mousePosition.x < lastMarkerTouchPosition.x && GameObject.Find("MarkerMark").GetComponent<UnityEngine.UI.Image>().fillAmount < 1)
              {
                 image.transform.RotateAround(GameObject.Find("Centre").transform.position,-Vector3.forward, 1.7f);
                 GameObject.Find("MarkerMark").GetComponent<UnityEngine.UI.Image>().fillAmount += 0.02f;
@@ -711,7 +711,7 @@ public class TouchTools : MonoBehaviour
              }
 		}
 		
-		lastTouchPosition2 = Input.mousePosition;
+		lastMarkerTouchPosition = Input.mousePosition;
 	}
 	
 	
@@ -723,7 +723,7 @@ public class TouchTools : MonoBehaviour
 	{
 		if(StaticVariables.LazerDragStart)
 		{
-             if(Input.mousePosition.x < lastTouchPosition3.x && GameObject.Find("LazerEyesInjury").GetComponent<UnityEngine.UI.Image>().fillAmount < 1)
+             if(Input.mousePosition.x < lastLazerTouchPosition.x && GameObject.Find("LazerEyesInjury").GetComponent<UnityEngine.UI.Image>().fillAmount < 1)
              {
                 image.transform.RotateAround(GameObject.Find("Centre").transform.position,-Vector3.forward, 1.7f);
                 GameObject.Find("LazerEyesInjury").GetComponent<UnityEngine.UI.Image>().fillAmount += 0.02f;
@@ -753,7 +753,7 @@ public class TouchTools : MonoBehaviour
              }
 		}
 		
-		lastTouchPosition3 = Input.mousePosition;
+		lastLazerTouchPosition = Input.mousePosition;
 	}
 	
 	
@@ -1408,7 +1408,7 @@ public class TouchTools : MonoBehaviour
 		print("Drop Down");
 	   if(StaticVariables.dropperCollide)
 			{
-				MSState.audioClipSound(5,0f);
+				soundEffects.audioClipSound(5,0f);
 				StaticVariables.dropperCollide = false;
 			    GameObject.Find("drop").GetComponent<UnityEngine.UI.Image>().enabled = true;
 			    // AddComponent follows the earlier Destroy in dropperAnimFinished. The drop
@@ -1468,7 +1468,7 @@ public class TouchTools : MonoBehaviour
 	/// </summary>
 	public void settingBtnClick()
 	{
-		MSState.audioClipSound(0,0f);
+		soundEffects.audioClipSound(0,0f);
 		GameObject.Find("SettingButton").GetComponent<UnityEngine.UI.Button>().interactable = false;
 		
 		if(settingClick)
@@ -1529,7 +1529,7 @@ public class TouchTools : MonoBehaviour
 	/// </summary>
 	public void musicButton(RectTransform image)
 	{
-		MSState.audioClipSound(0,0f);
+		soundEffects.audioClipSound(0,0f);
 		print("Music");
 		
 	if(PlayerPrefs.GetInt("Music")== 0)//music
@@ -1550,7 +1550,7 @@ public class TouchTools : MonoBehaviour
 	
 	public void HomeButtonClick()
 	{
-		MSState.audioClipSound(0,0f);
+		soundEffects.audioClipSound(0,0f);
 		// The static state is reset after LoadLevel is requested. The load happens at the end of
 		// the frame, so the reset still comes before the new scene starts.
 		Application.LoadLevel("LevelSelection");
@@ -1564,7 +1564,7 @@ public class TouchTools : MonoBehaviour
 	/// </summary>
 	public void NextButtonClick(RectTransform image)
 	{
-		MSState.audioClipSound(0,0f);
+		soundEffects.audioClipSound(0,0f);
 		if(StaticVariables.SurgeryNumber == 1)
 		{
 			Application.LoadLevel("NoseTreatmentScene");
@@ -1587,7 +1587,7 @@ public class TouchTools : MonoBehaviour
 	
 	public void FinalScreenButton(RectTransform image)
 	{
-		MSState.audioClipSound(0,0f);
+		soundEffects.audioClipSound(0,0f);
 		StaticVariables.GamePlayComplete = true;
 		Application.LoadLevel("FinalScreen");
 	}

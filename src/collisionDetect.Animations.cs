@@ -7,8 +7,8 @@ public partial class collisionDetect : MonoBehaviour {
 
 	public GameObject Tool1Show;
 
-	bool sthethAnim1=false;
-	bool sthethAnim2=false;
+	bool sthethOnFirstFrame=false;
+	bool heartOnFirstFrame=false;
 	int BpValue=0;
 	/// <summary>
 	/// Returns the bandage tray home: waits for the apply tween to finish, removes that
@@ -143,17 +143,17 @@ public partial class collisionDetect : MonoBehaviour {
 	}
 	/// <summary>
 	/// Invoked every 0.1 s through InvokeRepeating. It swaps child 1's sprite between two frames,
-	/// with sthethAnim1 tracking which frame is showing. It depends on the child order under
+	/// with sthethOnFirstFrame tracking which frame is showing. It depends on the child order under
 	/// SthethoscopeMachine.
 	/// </summary>
 	private void SthehAnimRepeat()
 	{
-		if (sthethAnim1 == false) {
+		if (sthethOnFirstFrame == false) {
 			GameObject.Find ("SthethoscopeMachine").transform.GetChild (1).GetComponent<Image> ().sprite = Resources.Load ("Common/stathescope-3", typeof(Sprite))as Sprite;
-			sthethAnim1 = true;
+			sthethOnFirstFrame = true;
 		} else {
 			GameObject.Find ("SthethoscopeMachine").transform.GetChild (1).GetComponent<Image> ().sprite = Resources.Load ("Common/stathescope-4", typeof(Sprite))as Sprite;
-			sthethAnim1 = false;
+			sthethOnFirstFrame = false;
 		}
 	}
 	/// <summary>
@@ -161,12 +161,12 @@ public partial class collisionDetect : MonoBehaviour {
 	/// </summary>
 	private void HeartAnim()
 	{
-		if (sthethAnim2 == false) {
+		if (heartOnFirstFrame == false) {
 			GameObject.Find ("SthethoscopeMachine").transform.GetChild (2).GetComponent<Image> ().sprite = Resources.Load ("Common/stathescope-6", typeof(Sprite))as Sprite;
-			sthethAnim2 = true;
+			heartOnFirstFrame = true;
 		} else {
 			GameObject.Find ("SthethoscopeMachine").transform.GetChild (2).GetComponent<Image> ().sprite = Resources.Load ("Common/stathescope-7", typeof(Sprite))as Sprite;
-			sthethAnim2 = false;
+			heartOnFirstFrame = false;
 		}
 	}
 	/// <summary>
@@ -236,27 +236,28 @@ public partial class collisionDetect : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Snips the scissors: the blades turn ±8° and then swing back and forth. rotateV3/rotateV4
-	/// hold the open angles, so the later steps toggle around fixed values instead of drifting. The
-	/// cut piece then drops under gravity, is re-layered to index 6, and is destroyed 1.5 s later.
+	/// Snips the scissors: the blades turn ±8° and then swing back and forth. scissor1Open and
+	/// scissor2Open hold the open angles, so the later steps toggle around fixed values instead of
+	/// drifting. The cut piece then drops under gravity, is re-layered to index 6, and is destroyed
+	/// 1.5 s later.
 	/// </summary>
 	private IEnumerator ScissorAnim(GameObject gobject) {
 		yield return new WaitForSeconds (0.3f);
-		float rotateV1= GameObject.Find ("scissor1").transform.localEulerAngles.z;
-		GameObject.Find ("scissor1").transform.localRotation = Quaternion.Euler(0,0,rotateV1+8);
-		float rotateV2= GameObject.Find ("scissor2").transform.localEulerAngles.z;
-		GameObject.Find ("scissor2").transform.localRotation = Quaternion.Euler(0,0,rotateV2-8);
+		float scissor1Start= GameObject.Find ("scissor1").transform.localEulerAngles.z;
+		GameObject.Find ("scissor1").transform.localRotation = Quaternion.Euler(0,0,scissor1Start+8);
+		float scissor2Start= GameObject.Find ("scissor2").transform.localEulerAngles.z;
+		GameObject.Find ("scissor2").transform.localRotation = Quaternion.Euler(0,0,scissor2Start-8);
 		yield return new WaitForSeconds (0.2f);
-		float rotateV3= GameObject.Find ("scissor1").transform.localEulerAngles.z;
-		GameObject.Find ("scissor1").transform.localRotation = Quaternion.Euler(0,0,rotateV3-8);
-		float rotateV4= GameObject.Find ("scissor2").transform.localEulerAngles.z;
-		GameObject.Find ("scissor2").transform.localRotation = Quaternion.Euler(0,0,rotateV4+8);
+		float scissor1Open= GameObject.Find ("scissor1").transform.localEulerAngles.z;
+		GameObject.Find ("scissor1").transform.localRotation = Quaternion.Euler(0,0,scissor1Open-8);
+		float scissor2Open= GameObject.Find ("scissor2").transform.localEulerAngles.z;
+		GameObject.Find ("scissor2").transform.localRotation = Quaternion.Euler(0,0,scissor2Open+8);
 		yield return new WaitForSeconds (0.2f);
-		GameObject.Find ("scissor1").transform.localRotation = Quaternion.Euler(0,0,rotateV3+8);
-		GameObject.Find ("scissor2").transform.localRotation = Quaternion.Euler(0,0,rotateV4-8);
+		GameObject.Find ("scissor1").transform.localRotation = Quaternion.Euler(0,0,scissor1Open+8);
+		GameObject.Find ("scissor2").transform.localRotation = Quaternion.Euler(0,0,scissor2Open-8);
 		yield return new WaitForSeconds (0.2f);
-		GameObject.Find ("scissor1").transform.localRotation = Quaternion.Euler(0,0,rotateV3-8);
-		GameObject.Find ("scissor2").transform.localRotation = Quaternion.Euler(0,0,rotateV4+8);
+		GameObject.Find ("scissor1").transform.localRotation = Quaternion.Euler(0,0,scissor1Open-8);
+		GameObject.Find ("scissor2").transform.localRotation = Quaternion.Euler(0,0,scissor2Open+8);
 		gobject.GetComponent<Rigidbody2D> ().gravityScale = 1;
 		gobject.transform.SetSiblingIndex (6);
 		yield return new WaitForSeconds (0.5f);
@@ -302,21 +303,21 @@ public partial class collisionDetect : MonoBehaviour {
 	/// </summary>
 	private IEnumerator ScissorAnimCheek(GameObject gobject) {
 		yield return new WaitForSeconds (0.3f);
-		float rotateV1= GameObject.Find ("scissor1").transform.localEulerAngles.z;
-		GameObject.Find ("scissor1").transform.localRotation = Quaternion.Euler(0,0,rotateV1+8);
-		float rotateV2= GameObject.Find ("scissor2").transform.localEulerAngles.z;
-		GameObject.Find ("scissor2").transform.localRotation = Quaternion.Euler(0,0,rotateV2-8);
+		float scissor1Start= GameObject.Find ("scissor1").transform.localEulerAngles.z;
+		GameObject.Find ("scissor1").transform.localRotation = Quaternion.Euler(0,0,scissor1Start+8);
+		float scissor2Start= GameObject.Find ("scissor2").transform.localEulerAngles.z;
+		GameObject.Find ("scissor2").transform.localRotation = Quaternion.Euler(0,0,scissor2Start-8);
 		yield return new WaitForSeconds (0.2f);
-		float rotateV3= GameObject.Find ("scissor1").transform.localEulerAngles.z;
-		GameObject.Find ("scissor1").transform.localRotation = Quaternion.Euler(0,0,rotateV3-8);
-		float rotateV4= GameObject.Find ("scissor2").transform.localEulerAngles.z;
-		GameObject.Find ("scissor2").transform.localRotation = Quaternion.Euler(0,0,rotateV4+8);
+		float scissor1Open= GameObject.Find ("scissor1").transform.localEulerAngles.z;
+		GameObject.Find ("scissor1").transform.localRotation = Quaternion.Euler(0,0,scissor1Open-8);
+		float scissor2Open= GameObject.Find ("scissor2").transform.localEulerAngles.z;
+		GameObject.Find ("scissor2").transform.localRotation = Quaternion.Euler(0,0,scissor2Open+8);
 		yield return new WaitForSeconds (0.2f);
-		GameObject.Find ("scissor1").transform.localRotation = Quaternion.Euler(0,0,rotateV3+8);
-		GameObject.Find ("scissor2").transform.localRotation = Quaternion.Euler(0,0,rotateV4-8);
+		GameObject.Find ("scissor1").transform.localRotation = Quaternion.Euler(0,0,scissor1Open+8);
+		GameObject.Find ("scissor2").transform.localRotation = Quaternion.Euler(0,0,scissor2Open-8);
 		yield return new WaitForSeconds (0.2f);
-		GameObject.Find ("scissor1").transform.localRotation = Quaternion.Euler(0,0,rotateV3-8);
-		GameObject.Find ("scissor2").transform.localRotation = Quaternion.Euler(0,0,rotateV4+8);
+		GameObject.Find ("scissor1").transform.localRotation = Quaternion.Euler(0,0,scissor1Open-8);
+		GameObject.Find ("scissor2").transform.localRotation = Quaternion.Euler(0,0,scissor2Open+8);
 		gobject.GetComponent<Rigidbody2D> ().gravityScale = 1;
 		gobject.transform.SetSiblingIndex (6);
 		yield return new WaitForSeconds (0.5f);

@@ -117,9 +117,9 @@ public partial class collisionDetect : MonoBehaviour {
         }
         else if (collisionObject.name == "LensMove" && gameObject.name == "LensColl")
         {
-            // A clip index for MSState with no delay. The meaning of the index is defined in
-            // MSState.
-            MSState.audioClipSound(4, 0f);
+            // A clip index for soundEffects with no delay. The meaning of the index is defined in
+            // SoundEffectPlay.
+            soundEffects.audioClipSound(4, 0f);
             // NoseZoomScreen is a field declared in another part of this partial class and must be
             // assigned before this branch runs.
             NoseZoomScreen.SetActive(true);
@@ -205,7 +205,7 @@ public partial class collisionDetect : MonoBehaviour {
             // collider and enables the next one, so the stitches can only be done in order 1 to 4.
             // The StitchColl2 to StitchColl4 colliders have to start disabled for that order to
             // hold.
-            MSState.audioClipSound(6, 0f);
+            soundEffects.audioClipSound(6, 0f);
 
             // Here the tray itself is the dragged object, so the tag and position changes go to
             // collisionObject and not its parent.
@@ -238,7 +238,7 @@ public partial class collisionDetect : MonoBehaviour {
         }
         else if (collisionObject.name == "NeedleTray" && gameObject.name == "StitchColl2")
         {
-            MSState.audioClipSound(6, 0f);
+            soundEffects.audioClipSound(6, 0f);
 
             collisionObject.tag = "NotMove";
             Destroy(gameObject.GetComponent<BoxCollider2D>());
@@ -257,7 +257,7 @@ public partial class collisionDetect : MonoBehaviour {
         }
         else if (collisionObject.name == "NeedleTray" && gameObject.name == "StitchColl3")
         {
-            MSState.audioClipSound(6, 0f);
+            soundEffects.audioClipSound(6, 0f);
 
             collisionObject.tag = "NotMove";
             Destroy(gameObject.GetComponent<BoxCollider2D>());
@@ -275,7 +275,7 @@ public partial class collisionDetect : MonoBehaviour {
         }
         else if (collisionObject.name == "NeedleTray" && gameObject.name == "StitchColl4")
         {
-            MSState.audioClipSound(6, 0f);
+            soundEffects.audioClipSound(6, 0f);
             collisionObject.tag = "NotMove";
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             GameObject.Find("CircleHint").GetComponent<Image>().enabled = false;
@@ -293,7 +293,7 @@ public partial class collisionDetect : MonoBehaviour {
         }
         else if (collisionObject.name == "BandageTray" && gameObject.name == "BandageColl")
         {
-            MSState.audioClipSound(7, 0f);
+            soundEffects.audioClipSound(7, 0f);
 
             // The bandage tray keeps its original TweenPosition. It is only enabled here, so its
             // endpoints come from the scene setup.
@@ -711,7 +711,7 @@ public partial class collisionDetect : MonoBehaviour {
         {
             // The blink is stopped only when an EyeBrow object is active in the scene. Find
             // returning null converts to false, which makes that check a scene test.
-            MSState.audioClipSound(3, 0f);
+            soundEffects.audioClipSound(3, 0f);
 
             if (GameObject.Find("EyeBrow"))
             {
@@ -780,7 +780,7 @@ public partial class collisionDetect : MonoBehaviour {
             // The light's scale tween is stopped so the light keeps whatever scale it had at the
             // moment of the drop.
             GameObject.Find("TopLight").GetComponent<TweenScale>().enabled = false;
-            MSState.audioClipSound(4, 0f);
+            soundEffects.audioClipSound(4, 0f);
             GameObject.Find("StarParticles").GetComponent<RectTransform>().anchoredPosition = gameObject.transform.localPosition;
             GameObject.Find("StarParticles").GetComponent<ParticleSystem>().Play();
             // The hand hint is hidden here and again further down. The second assignment changes
@@ -834,12 +834,11 @@ public partial class collisionDetect : MonoBehaviour {
             // Two values change together. The cotton fades in at +0.05 while the marker ink fades
             // out at -0.05. Starting from 0 and 1, both reach 0.8 and 0.2 after about 16 strokes.
             StaticVariables.CottonAlpha = StaticVariables.CottonAlpha + 0.05f;
-            // MakerMArkAlpha is the name as declared in StaticVariables.
-            StaticVariables.MakerMArkAlpha = StaticVariables.MakerMArkAlpha - 0.05f;
+            StaticVariables.MarkerMarkAlpha = StaticVariables.MarkerMarkAlpha - 0.05f;
             if (StaticVariables.CottonAlpha <= 0.8)
             {
                 gameObject.GetComponent<Image>().CrossFadeAlpha(StaticVariables.CottonAlpha, 0f, true);
-                GameObject.Find("MarkerMark").GetComponent<Image>().CrossFadeAlpha(StaticVariables.MakerMArkAlpha, 0f, true);
+                GameObject.Find("MarkerMark").GetComponent<Image>().CrossFadeAlpha(StaticVariables.MarkerMarkAlpha, 0f, true);
             }
             else
             {
@@ -888,7 +887,7 @@ public partial class collisionDetect : MonoBehaviour {
         {
             // Lash trimming runs Lashes1 to Lashes4 in order. Each step destroys its own collider
             // and enables the next, with a 0.5 delay on the snip sound.
-            MSState.audioClipSound(8, 0.5f);
+            soundEffects.audioClipSound(8, 0.5f);
 
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             collisionObject.tag = "NotMove";
@@ -906,7 +905,7 @@ public partial class collisionDetect : MonoBehaviour {
         }
         else if (collisionObject.name == "ScissorTray" && gameObject.name == "Lashes2")
         {
-            MSState.audioClipSound(8, 0.5f);
+            soundEffects.audioClipSound(8, 0.5f);
 
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             collisionObject.tag = "NotMove";
@@ -921,7 +920,7 @@ public partial class collisionDetect : MonoBehaviour {
         }
         else if (collisionObject.name == "ScissorTray" && gameObject.name == "Lashes3")
         {
-            MSState.audioClipSound(8, 0.5f);
+            soundEffects.audioClipSound(8, 0.5f);
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             collisionObject.tag = "NotMove";
             GameObject.Find("Lashes4").GetComponent<BoxCollider2D>().enabled = true;
@@ -935,7 +934,7 @@ public partial class collisionDetect : MonoBehaviour {
         }
         else if (collisionObject.name == "ScissorTray" && gameObject.name == "Lashes4")
         {
-            MSState.audioClipSound(8, 0.5f);
+            soundEffects.audioClipSound(8, 0.5f);
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             collisionObject.tag = "NotMove";
             GameObject.Find("CircleHint2").GetComponent<Image>().enabled = false;
@@ -1076,7 +1075,7 @@ public partial class collisionDetect : MonoBehaviour {
         {
             Destroy(gameObject.GetComponent<BoxCollider2D>());
 
-            MSState.audioClipSound(7, 0f);
+            soundEffects.audioClipSound(7, 0f);
 
             collisionObject.tag = "NotMove";
             collisionObject.GetComponent<RectTransform>().anchorMin = new Vector2(0.5f, 0.5f);
@@ -1108,7 +1107,7 @@ public partial class collisionDetect : MonoBehaviour {
         {
             // Cheek stitching. Each StitchN collider is only disabled, not destroyed, so the same
             // Stitch1 to Stitch4 objects can be used again by the scissors branches below.
-            MSState.audioClipSound(6, 0f);
+            soundEffects.audioClipSound(6, 0f);
 
             collisionObject.tag = "NotMove";
             gameObject.GetComponent<BoxCollider2D>().enabled=false;
@@ -1131,7 +1130,7 @@ public partial class collisionDetect : MonoBehaviour {
         }
         else if (collisionObject.name == "NeedleTrayCheek" && gameObject.name == "Stitch2")
         {
-            MSState.audioClipSound(6, 0f);
+            soundEffects.audioClipSound(6, 0f);
             collisionObject.tag = "NotMove";
             gameObject.GetComponent<BoxCollider2D>().enabled = false;
             GameObject.Find("Stitch3").GetComponent<BoxCollider2D>().enabled = true;
@@ -1150,7 +1149,7 @@ public partial class collisionDetect : MonoBehaviour {
         }
         else if (collisionObject.name == "NeedleTrayCheek" && gameObject.name == "Stitch3")
         {
-            MSState.audioClipSound(6, 0f);
+            soundEffects.audioClipSound(6, 0f);
             collisionObject.tag = "NotMove";
             gameObject.GetComponent<BoxCollider2D>().enabled = false;
             GameObject.Find("Stitch4").GetComponent<BoxCollider2D>().enabled = true;
@@ -1169,7 +1168,7 @@ public partial class collisionDetect : MonoBehaviour {
         }
         else if (collisionObject.name == "NeedleTrayCheek" && gameObject.name == "Stitch4")
         {
-            MSState.audioClipSound(6, 0f);
+            soundEffects.audioClipSound(6, 0f);
 
             collisionObject.tag = "NotMove";
             gameObject.GetComponent<BoxCollider2D>().enabled = false;
@@ -1190,7 +1189,7 @@ public partial class collisionDetect : MonoBehaviour {
         }
         else if (collisionObject.name == "ScissorTrayCheek" && gameObject.name == "Stitch1")
         {
-            MSState.audioClipSound(8, 0.5f);
+            soundEffects.audioClipSound(8, 0.5f);
 
             // The collider is destroyed now, so a stitch cannot be cut twice. The next stitch is
             // then enabled in order.
@@ -1207,7 +1206,7 @@ public partial class collisionDetect : MonoBehaviour {
         }
         else if (collisionObject.name == "ScissorTrayCheek" && gameObject.name == "Stitch2")
         {
-            MSState.audioClipSound(8, 0.5f);
+            soundEffects.audioClipSound(8, 0.5f);
 
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             GameObject.Find("Stitch3").GetComponent<BoxCollider2D>().enabled = true;
@@ -1221,7 +1220,7 @@ public partial class collisionDetect : MonoBehaviour {
         }
         else if (collisionObject.name == "ScissorTrayCheek" && gameObject.name == "Stitch3")
         {
-            MSState.audioClipSound(8, 0.5f);
+            soundEffects.audioClipSound(8, 0.5f);
 
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             GameObject.Find("Stitch4").GetComponent<BoxCollider2D>().enabled = true;
@@ -1235,7 +1234,7 @@ public partial class collisionDetect : MonoBehaviour {
         }
         else if (collisionObject.name == "ScissorTrayCheek" && gameObject.name == "Stitch4")
         {
-            MSState.audioClipSound(8, 0.5f);
+            soundEffects.audioClipSound(8, 0.5f);
 
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             collisionObject.tag = "NotMove";
@@ -1361,7 +1360,7 @@ public partial class collisionDetect : MonoBehaviour {
         else if (collisionObject.name == "BpMove" && gameObject.name == "BpColl")
         {
             // First vital-sign tool. Clip index 1 is shared with the stethoscope.
-            MSState.audioClipSound(1, 0f);
+            soundEffects.audioClipSound(1, 0f);
             Destroy(gameObject.GetComponent<BoxCollider2D>());
             collisionObject.transform.parent.tag = "NotMove";
             collisionObject.transform.parent.GetComponent<RectTransform>().anchorMin = new Vector2(0.5f, 0.5f);
@@ -1385,7 +1384,7 @@ public partial class collisionDetect : MonoBehaviour {
         }
         else if (collisionObject.name == "SthethMove" && gameObject.name == "SthethColl")
         {
-            MSState.audioClipSound(1, 0f);
+            soundEffects.audioClipSound(1, 0f);
 
             // Here the collider on the stethoscope's head, not on the target, is destroyed. The
             // head then becomes visible while its parent's image is hidden.
@@ -1413,7 +1412,7 @@ public partial class collisionDetect : MonoBehaviour {
             // The thermometer's own collider is removed so it cannot trigger again. The sound
             // plays after a 1-second delay.
             Destroy(collisionObject.GetComponent<BoxCollider2D>());
-            MSState.audioClipSound(2, 1f);
+            soundEffects.audioClipSound(2, 1f);
             GameObject.Find("AppliedHint").GetComponent<Image>().enabled = false;
             GameObject.Find("AppliedHint").GetComponent<TweenPosition>().enabled = false;
             collisionObject.GetComponent<Image>().enabled = true;

@@ -9,7 +9,7 @@ public partial class collisionDetect : MonoBehaviour
 	/// <summary>
 	/// Stays null until Start runs, so do not use it before then.
 	/// </summary>
-	private SoundEffectPlay MSState;
+	private SoundEffectPlay soundEffects;
 
 	public GameObject particlesEmit;
 
@@ -21,7 +21,7 @@ public partial class collisionDetect : MonoBehaviour
 	{
 		// Runs once when the scene starts; Find returns null if no object is named "SoundEffects",
 		// and GetComponent then throws.
-		MSState = GameObject.Find ("SoundEffects").GetComponent<SoundEffectPlay> ();
+		soundEffects = GameObject.Find ("SoundEffects").GetComponent<SoundEffectPlay> ();
 	}
 
 	void Update ()

@@ -168,7 +168,7 @@ public class TreatmentSharedTests
     public void ResetRestoresEveryRoundValueAndKeepsTheChosenOnes()
     {
         var kept = new[] { "CharacterSelect", "SurgeryNumber", "namesArray", "randomBodyPart" };
-        var startsAtOne = new[] { "SprayAlpha", "TissueAlpha", "TissueAlpha2", "MakerMArkAlpha", "LazerInjuryAlpha", "LipsInjectionAlpha" };
+        var startsAtOne = new[] { "SprayAlpha", "TissueAlpha", "TissueAlpha2", "MarkerMarkAlpha", "LazerInjuryAlpha", "LipsInjectionAlpha" };
         var fields = typeof(StaticVariables).GetFields();
         Base();
         Step();
