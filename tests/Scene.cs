@@ -1,5 +1,5 @@
 // The host's part in the tests: builds the objects a scene would hold and plays Unity's part
-// (frames, contacts, drags), as ../shared/PLAN.md describes.
+// (frames, contacts, drags).
 using System;
 using System.Collections.Generic;
 using GoogleMobileAds.Api;
