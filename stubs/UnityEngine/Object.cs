@@ -134,8 +134,6 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate) =>
             Engine.invokes.Add(new Engine.Invocation(this, methodName, Engine.now + time, repeatRate));
 
-        public void CancelInvoke() => Engine.invokes.RemoveAll(i => i.owner == this);
-
         public void CancelInvoke(string methodName) => Engine.invokes.RemoveAll(i => i.owner == this && i.methodName == methodName);
 
         public Coroutine StartCoroutine(string methodName) => StartCoroutine(methodName, null);
